@@ -66,6 +66,7 @@ namespace NorvoRa
 		void OnError([In] int ErrNumber, [In][MarshalAs(UnmanagedType.BStr)] string ErrDescription, [In][MarshalAs(UnmanagedType.BStr)] string ErrSource, [In][MarshalAs(UnmanagedType.BStr)] string ErrHelpFile, [In] int ErrHelpContext, [In] int LastDllError);
 	}
 
+	[ComEventInterface(typeof(__xnErrors), typeof(__xnErrors_EventProvider))]
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	internal interface __xnErrors_Event
 	{
@@ -92,6 +93,16 @@ namespace NorvoRa
 
 		[DispId(1610809372)]
 		void Finalize();
+	}
+
+	/// <summary>
+	/// The component's coclass interface: new xnErrors() creates an xnErrorsClass.
+	/// </summary>
+	[ComImport]
+	[Guid("7F3936BA-5EBE-47F6-987A-B023E00B710F")]
+	[CoClass(typeof(xnErrorsClass))]
+	public interface xnErrors : _xnErrors
+	{
 	}
 
 	/// <summary>

@@ -158,5 +158,35 @@ namespace NorvoRa
 			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
+
+		public void Finalize()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				// With no subscription there is no connection point, and nothing to Unadvise.
+				bool flag2 = this.m_ConnectionPoint != null;
+				if (flag2)
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						__xnErrors_SinkHelper l_SinkHelper = (__xnErrors_SinkHelper)this.m_aEventSinkHelpers[i];
+						this.m_ConnectionPoint.Unadvise(l_SinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			catch (Exception)
+			{
+				// As a finalizer, this lets no exception out.
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
 	}
 }

@@ -641,6 +641,35 @@ namespace WelraVan
             this.Finalize();
             GC.SuppressFinalize(this);
         }
+
+        public void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                // With no subscription there is no connection point, and nothing to Unadvise.
+                if (this.m_ConnectionPoint != null)
+                {
+                    int t_Count = this.m_aEventSinkHelpers.Count;
+                    for (int t_index = 0; t_index < t_Count; t_index++)
+                    {
+                        __xnDialogs_SinkHelper t_EventSinkHelper = (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[t_index];
+                        this.m_ConnectionPoint.Unadvise(t_EventSinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception)
+            {
+                // As a finalizer, this lets no exception out.
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
     }
 
     /// <summary>
@@ -764,6 +793,35 @@ namespace WelraVan
         {
             this.Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        public void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                // With no subscription there is no connection point, and nothing to Unadvise.
+                if (this.m_ConnectionPoint != null)
+                {
+                    int t_Count = this.m_aEventSinkHelpers.Count;
+                    for (int t_index = 0; t_index < t_Count; t_index++)
+                    {
+                        __xnTimer_SinkHelper t_EventSinkHelper = (__xnTimer_SinkHelper)this.m_aEventSinkHelpers[t_index];
+                        this.m_ConnectionPoint.Unadvise(t_EventSinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception)
+            {
+                // As a finalizer, this lets no exception out.
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
     }
 

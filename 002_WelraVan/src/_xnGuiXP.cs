@@ -53,4 +53,13 @@ namespace WelraVan
         [DispId(0x6003000d)]
         void xnUnlockWindow();
     }
+
+    /// <summary>
+    /// The Windows system metric indexes that xnGetSystemMetrics takes.
+    /// </summary>
+    public enum xn_eSystemMetrics
+    {
+        SM_CXSCREEN = 0,
+        SM_CYSCREEN = 1,
+    }
 }
