@@ -31,39 +31,40 @@ namespace WelraVan
         /// The arguments are passed by reference, so any changes a handler makes to wParam or
         /// lParam go back to the component when the call returns.
         /// </summary>
-        public void WMCommand(int a, ref int b, ref int c)
+        public void WMCommand(int hDlg, ref int wParam, ref int lParam)
         {
-            // With no WMCommand handler on this sink, the call returns with b and c unchanged.
+            // With no WMCommand handler on this sink, the call returns with wParam and lParam
+            // unchanged.
             if (m_WMCommandDelegate != null) 
             { 
-                m_WMCommandDelegate(a, ref b, ref c); 
+                m_WMCommandDelegate(hDlg, ref wParam, ref lParam); 
                 return; 
             }
         }
 
-        public void InitDialog(int a)
+        public void InitDialog(int hDlg)
         {
             if (m_InitDialogDelegate != null) 
             { 
-                m_InitDialogDelegate(a); 
+                m_InitDialogDelegate(hDlg); 
                 return; 
             }
         }
 
-        public void FileChange(int a)
+        public void FileChange(int hDlg)
         {
             if (m_FileChangeDelegate != null) 
             { 
-                m_FileChangeDelegate(a); 
+                m_FileChangeDelegate(hDlg); 
                 return; 
             }
         }
 
-        public void FolderChange(int a)
+        public void FolderChange(int hDlg)
         {
             if (m_FolderChangeDelegate != null) 
             { 
-                m_FolderChangeDelegate(a); 
+                m_FolderChangeDelegate(hDlg); 
                 return; 
             }
         }
@@ -72,20 +73,20 @@ namespace WelraVan
         /// The handler may change the flag, and the value it leaves is marshalled back to the
         /// component.
         /// </summary>
-        public void DialogOK(ref bool a)
+        public void DialogOK(ref bool bCancel)
         {
             if (m_DialogOKDelegate != null) 
             { 
-                m_DialogOKDelegate(ref a); 
+                m_DialogOKDelegate(ref bCancel); 
                 return; 
             }
         }
 
-        public void TypeChange(int a)
+        public void TypeChange(int hDlg)
         {
             if (m_TypeChangeDelegate != null) 
             { 
-                m_TypeChangeDelegate(a); 
+                m_TypeChangeDelegate(hDlg); 
                 return; 
             }
         }
