@@ -47,7 +47,6 @@ namespace NorvoRa
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint l_ConnectionPoint = null;
 			Guid refiid = new Guid(new byte[]
 			{
 				(byte)189,
@@ -70,8 +69,7 @@ namespace NorvoRa
 			// This looks up the outgoing event interface by IID on the wrapped source object. The
 			// result is kept so every later Advise and Unadvise goes through the same connection
 			// point.
-			m_ConnectionPointContainer.FindConnectionPoint(ref refiid, out l_ConnectionPoint);
-			this.m_ConnectionPoint = l_ConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref refiid, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -85,17 +83,14 @@ namespace NorvoRa
 				// The connection point is created lazily on the first subscription and dropped
 				// after the last one is removed, so this test brings it back after a full
 				// unsubscribe.
-				bool flag2 = this.m_ConnectionPoint == null;
-				if (flag2)
+				if (this.m_ConnectionPoint == null)
 				{
 					Init();
 				}
 				__xnErrors_SinkHelper l_SinkHelper = new __xnErrors_SinkHelper();
-				int l_Cookie = 0;
 				// Advise must succeed before the sink is stored. If it throws, nothing is added to
 				// the list and the lock is still released by the finally block.
-				this.m_ConnectionPoint.Advise(l_SinkHelper, out l_Cookie);
-				l_SinkHelper.m_dwCookie = l_Cookie;
+				this.m_ConnectionPoint.Advise(l_SinkHelper, out l_SinkHelper.m_dwCookie);
 				l_SinkHelper.m_OnErrorDelegate = value;
 				this.m_aEventSinkHelpers.Add(l_SinkHelper);
 			}
@@ -110,15 +105,13 @@ namespace NorvoRa
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				bool flag2 = this.m_aEventSinkHelpers != null;
-				if (flag2)
+				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
 						__xnErrors_SinkHelper l_SinkHelper = (__xnErrors_SinkHelper)this.m_aEventSinkHelpers[i];
-						bool flag4 = l_SinkHelper.m_OnErrorDelegate != null && l_SinkHelper.m_OnErrorDelegate.Equals(value);
-						if (flag4)
+						if (l_SinkHelper.m_OnErrorDelegate != null && l_SinkHelper.m_OnErrorDelegate.Equals(value))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(i);
 							// Only the first sink whose delegate equals the handler is unadvised,
@@ -128,8 +121,7 @@ namespace NorvoRa
 							// count is taken before RemoveAt, so 1 means the list is now empty.
 							// The connection point is then released and nulled, and the next
 							// add_OnError runs Init again.
-							bool flag5 = count == 1;
-							if (flag5)
+							if (count == 1)
 							{
 								System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
 								this.m_ConnectionPoint = null;
@@ -165,8 +157,7 @@ namespace NorvoRa
 			try
 			{
 				// With no subscription there is no connection point, and nothing to Unadvise.
-				bool flag2 = this.m_ConnectionPoint != null;
-				if (flag2)
+				if (this.m_ConnectionPoint != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)

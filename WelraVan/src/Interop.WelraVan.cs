@@ -133,13 +133,11 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint t_ConnectionPoint = null;
             // The connection point lookup is keyed by this byte array, so it must stay in step
             // with the source interface the component fires the dialog events on. The rest of this
             // provider only works once that lookup succeeds.
             Guid t_uuid = new Guid(new byte[] { 0xc5, 0x4c, 0xbf, 0xd6, 0xf, 0x15, 0xf8, 0x45, 0x9e, 0xb9, 0x65, 0xf8, 0x9, 0x9d, 0x73, 0x5b });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref t_uuid, out t_ConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)t_ConnectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref t_uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -166,11 +164,9 @@ namespace WelraVan
                     // every event, and sinks whose delegate for that event is null simply do
                     // nothing.
                     __xnDialogs_SinkHelper t_EventSinkHelper = new __xnDialogs_SinkHelper();
-                    int t_dwCookie = 0;
                     // The sink is stored only after Advise has returned a cookie. If Advise
                     // throws, nothing is added to the list.
-                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_dwCookie);
-                    t_EventSinkHelper.m_dwCookie = t_dwCookie;
+                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_EventSinkHelper.m_dwCookie);
                     t_EventSinkHelper.m_WMCommandDelegate = value;
                     this.m_aEventSinkHelpers.Add(t_EventSinkHelper);
                 }
@@ -248,9 +244,7 @@ namespace WelraVan
                         this.Init();
                     }
                     __xnDialogs_SinkHelper t_EventSinkHelper = new __xnDialogs_SinkHelper();
-                    int t_dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_dwCookie);
-                    t_EventSinkHelper.m_dwCookie = t_dwCookie;
+                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_EventSinkHelper.m_dwCookie);
                     t_EventSinkHelper.m_InitDialogDelegate = value;
                     this.m_aEventSinkHelpers.Add(t_EventSinkHelper);
                 }
@@ -314,9 +308,7 @@ namespace WelraVan
                         this.Init();
                     }
                     __xnDialogs_SinkHelper t_EventSinkHelper = new __xnDialogs_SinkHelper();
-                    int t_dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_dwCookie);
-                    t_EventSinkHelper.m_dwCookie = t_dwCookie;
+                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_EventSinkHelper.m_dwCookie);
                     t_EventSinkHelper.m_FileChangeDelegate = value;
                     this.m_aEventSinkHelpers.Add(t_EventSinkHelper);
                 }
@@ -380,9 +372,7 @@ namespace WelraVan
                         this.Init();
                     }
                     __xnDialogs_SinkHelper t_EventSinkHelper = new __xnDialogs_SinkHelper();
-                    int t_dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_dwCookie);
-                    t_EventSinkHelper.m_dwCookie = t_dwCookie;
+                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_EventSinkHelper.m_dwCookie);
                     t_EventSinkHelper.m_FolderChangeDelegate = value;
                     this.m_aEventSinkHelpers.Add(t_EventSinkHelper);
                 }
@@ -446,9 +436,7 @@ namespace WelraVan
                         this.Init();
                     }
                     __xnDialogs_SinkHelper t_EventSinkHelper = new __xnDialogs_SinkHelper();
-                    int t_dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_dwCookie);
-                    t_EventSinkHelper.m_dwCookie = t_dwCookie;
+                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_EventSinkHelper.m_dwCookie);
                     t_EventSinkHelper.m_DialogOKDelegate = value;
                     this.m_aEventSinkHelpers.Add(t_EventSinkHelper);
                 }
@@ -512,9 +500,7 @@ namespace WelraVan
                         this.Init();
                     }
                     __xnDialogs_SinkHelper t_EventSinkHelper = new __xnDialogs_SinkHelper();
-                    int t_dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_dwCookie);
-                    t_EventSinkHelper.m_dwCookie = t_dwCookie;
+                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_EventSinkHelper.m_dwCookie);
                     t_EventSinkHelper.m_TypeChangeDelegate = value;
                     this.m_aEventSinkHelpers.Add(t_EventSinkHelper);
                 }
@@ -578,9 +564,7 @@ namespace WelraVan
                         this.Init();
                     }
                     __xnDialogs_SinkHelper t_EventSinkHelper = new __xnDialogs_SinkHelper();
-                    int t_dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_dwCookie);
-                    t_EventSinkHelper.m_dwCookie = t_dwCookie;
+                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_EventSinkHelper.m_dwCookie);
                     t_EventSinkHelper.m_DialogCloseDelegate = value;
                     this.m_aEventSinkHelpers.Add(t_EventSinkHelper);
                 }
@@ -708,12 +692,10 @@ namespace WelraVan
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint t_ConnectionPoint = null;
             // The timer connection point is found by this byte array, so it must stay in step with
             // the __xnTimer source interface.
             Guid t_uuid = new Guid(new byte[] { 0x56, 0x5f, 0x51, 0xa3, 0x59, 0x1, 0xc2, 0x4d, 0xac, 160, 0x7b, 40, 0x36, 0xb7, 0xe1, 0x6f });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref t_uuid, out t_ConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)t_ConnectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref t_uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -735,9 +717,7 @@ namespace WelraVan
                         this.Init();
                     }
                     __xnTimer_SinkHelper t_EventSinkHelper = new __xnTimer_SinkHelper();
-                    int t_dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_dwCookie);
-                    t_EventSinkHelper.m_dwCookie = t_dwCookie;
+                    this.m_ConnectionPoint.Advise(t_EventSinkHelper, out t_EventSinkHelper.m_dwCookie);
                     t_EventSinkHelper.m_OnTimerDelegate = value;
                     this.m_aEventSinkHelpers.Add(t_EventSinkHelper);
                 }
