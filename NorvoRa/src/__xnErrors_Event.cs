@@ -47,25 +47,7 @@ namespace NorvoRa
 
 		private void Init()
 		{
-			Guid refiid = new Guid(new byte[]
-			{
-				(byte)189,
-				(byte)201,
-				(byte)236,
-				(byte)242,
-				(byte)127,
-				(byte)165,
-				(byte)25,
-				(byte)75,
-				(byte)137,
-				(byte)23,
-				(byte)164,
-				(byte)18,
-				(byte)168,
-				(byte)130,
-				(byte)176,
-				(byte)74
-			});
+			Guid refiid = typeof(__xnErrors).GUID;
 			// This looks up the outgoing event interface by IID on the wrapped source object. The
 			// result is kept so every later Advise and Unadvise goes through the same connection
 			// point.

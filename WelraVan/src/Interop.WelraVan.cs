@@ -133,10 +133,10 @@ namespace WelraVan
 
         private void Init()
         {
-            // The connection point lookup is keyed by this byte array, so it must stay in step
-            // with the source interface the component fires the dialog events on. The rest of this
-            // provider only works once that lookup succeeds.
-            Guid t_uuid = new Guid(new byte[] { 0xc5, 0x4c, 0xbf, 0xd6, 0xf, 0x15, 0xf8, 0x45, 0x9e, 0xb9, 0x65, 0xf8, 0x9, 0x9d, 0x73, 0x5b });
+            // The connection point lookup is keyed by the IID of __xnDialogs, the source interface
+            // the component fires the dialog events on. The rest of this provider only works once
+            // that lookup succeeds.
+            Guid t_uuid = typeof(__xnDialogs).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref t_uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
@@ -692,9 +692,8 @@ namespace WelraVan
 
         private void Init()
         {
-            // The timer connection point is found by this byte array, so it must stay in step with
-            // the __xnTimer source interface.
-            Guid t_uuid = new Guid(new byte[] { 0x56, 0x5f, 0x51, 0xa3, 0x59, 0x1, 0xc2, 0x4d, 0xac, 160, 0x7b, 40, 0x36, 0xb7, 0xe1, 0x6f });
+            // The timer connection point is found by the IID of the __xnTimer source interface.
+            Guid t_uuid = typeof(__xnTimer).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref t_uuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
